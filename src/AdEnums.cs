@@ -1,0 +1,44 @@
+using UnityEngine;
+
+/// <summary>
+/// Values are explicit so stored or passed integers keep their meaning if members are reordered.
+/// </summary>
+public enum AdGender {
+	UNKNOWN = 0,
+	MALE = 1,
+	FEMALE = 2,
+}
+
+public enum AdHorizontalPosition {
+	CENTER_HORIZONTAL = 0,
+	LEFT = 1,
+	RIGHT = 2,
+}
+
+public enum AdMockupStyle {
+	DARK = 0,
+	LIGHT = 1,
+}
+
+/// <summary>
+/// Months are zero-based: JANUARY is 0 and DECEMBER is 11.
+/// </summary>
+public enum AdMonth {
+	JANUARY = 0,
+	FEBRUARY = 1,
+	MARCH = 2,
+	APRIL = 3,
+	MAY = 4,
+	JUNE = 5,
+	JULY = 6,
+	AUGUST = 7,
+	SEPTEMBER = 8,
+	OCTOBER = 9,
+	NOVEMBER = 10,
+	DECEMBER = 11,
+}
+
+public enum AdOrientation {
+	HORIZONTAL = 0,
+	VERTICAL = 1,
+}
