@@ -1,0 +1,27 @@
+using System;
+using System.IO;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Plays the game from scene 0 through the example's command reader, as a player does.</summary>
+static class Play {
+	public static string[] Run(string commands, int unlockLevel = 0) {
+		Engine.Reset();
+		Environment.SetEnvironmentVariable("PLAYERPREFS", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt"));
+		if (unlockLevel > 0) PlayerPrefs.SetInt("unlockLevel", unlockLevel);
+		OptionScreen.soundoff_bool = false;
+		var output = new StringWriter();
+		Game.Run(new StringReader(commands), output);
+		return output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
+	}
+
+	/// <summary>The scene loads and other lines that tell where the game went, in order.</summary>
+	public static string[] Went(string commands, int unlockLevel = 0) =>
+		Run(commands, unlockLevel).Where(line => line.StartsWith("load ") || line == "quit" || line.StartsWith("open ")).ToArray();
+
+	/// <summary>The last line printed that starts with the given words.</summary>
+	public static string Last(string[] output, string start) => output.Last(line => line.StartsWith(start));
+}
