@@ -2,12 +2,14 @@
 // scene file would hold them. Art and sound are blank placeholders named after the fields they fill.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 
 static class Scenes {
 	static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 	static Camera camera;
+	const float CarSpeed = 4;
 
 	public static void Register() {
 		Engine.AddScene("Splash", Menu<Splash>);
@@ -16,11 +18,11 @@ static class Scenes {
 		Engine.AddScene("About", Menu<About>);
 		Engine.AddScene("Instruction", Menu<Instruction>);
 		Engine.AddScene("LevelSelection", Menu<LevelSelection>);
-		Engine.AddScene("Racing1", Begin);
+		Engine.AddScene("Racing1", () => Racing(typeof(BgMove), typeof(SpawnCar), typeof(RedCar), typeof(BlueCar), typeof(GreenCar), typeof(YellowCar), typeof(LeftWallCollision), typeof(rightWallCollision), typeof(map1)));
 		Engine.AddScene("Firelevel2", Begin);
-		Engine.AddScene("Racing2", Begin);
-		Engine.AddScene("Racing3", Begin);
-		Engine.AddScene("Racing4", Begin);
+		Engine.AddScene("Racing2", () => Racing(typeof(BgMOveC2), typeof(SpawnCar2), typeof(RedCar2), typeof(BlueCarc2), typeof(GreenCar2), typeof(YellowCar2), typeof(LeftWall2), typeof(Rightwall2), typeof(Map2)));
+		Engine.AddScene("Racing3", () => Racing(typeof(BgMove3), typeof(SpawnCar3), typeof(RedCar3), typeof(BlueCar3), typeof(GreenCar3), typeof(YellowCar3), typeof(LeftWall3), typeof(RightWall3), typeof(MAp3)));
+		Engine.AddScene("Racing4", () => Racing(typeof(BgMove4), typeof(SpawnCar4), typeof(RedCar4), typeof(BlueCar4), typeof(GreenCar4), typeof(YellowCar4), typeof(LeftWall4), typeof(RightWall4), typeof(Map4)));
 		Engine.AddScene("firelevel4", Begin);
 		Engine.AddScene("Firelevel1", Begin);
 		Engine.AddScene("firelevel3", Begin);
@@ -35,6 +37,34 @@ static class Scenes {
 		Begin();
 		Obj(typeof(T).Name, typeof(T));
 		Wire(null);
+	}
+
+	/// <summary>
+	/// A racing level: the road with the level script, the walls, the spawner, the map script, the
+	/// truck, the map marker and a car prefab of each colour, which the fields name by their colour.
+	/// </summary>
+	static void Racing(Type level, Type spawner, Type red, Type blue, Type green, Type yellow, Type left, Type right, Type map) {
+		Begin();
+		var shared = new Dictionary<string, GameObject> {
+			["brigademap"] = At(Obj("brigadeMap"), 200, 100),
+			["firebrigade"] = At(Obj("firebrigade", typeof(Collider2D)), 0, -100),
+		};
+		foreach (var (colour, car) in new[] { ("red", red), ("green", green), ("blue", blue), ("yellow", yellow) }) {
+			shared[colour] = With(Engine.Make(colour, null, true), new[] { car, typeof(AudioSource), typeof(Collider2D) });
+			foreach (var field in car.GetFields())
+				if (field.Name.EndsWith("_speed")) field.SetValue(scripts[scripts.Count - 1], CarSpeed);
+		}
+		Obj("road", level, typeof(Renderer));
+		Obj("spawner", spawner, typeof(AudioSource));
+		Obj("leftWall", left, typeof(Renderer));
+		Obj("rightWall", right, typeof(Renderer));
+		Obj("map", map);
+		Wire(field => shared.FirstOrDefault(named => field.ToLowerInvariant().Contains(named.Key)).Value);
+	}
+
+	static GameObject At(GameObject go, float x, float y) {
+		go.transform.position = new Vector3(x, y, 0);
+		return go;
 	}
 
 	static GameObject Obj(string name, params Type[] parts) => With(Engine.Make(name), parts);

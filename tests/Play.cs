@@ -22,6 +22,10 @@ static class Play {
 	public static string[] Went(string commands, int unlockLevel = 0) =>
 		Run(commands, unlockLevel).Where(line => line.StartsWith("load ") || line == "quit" || line.StartsWith("open ")).ToArray();
 
+	/// <summary>The position in an object's line of `show`.</summary>
+	public static float[] Position(string line) =>
+		line.Split(' ')[3].Split(',').Select(n => float.Parse(n, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+
 	/// <summary>The last line printed that starts with the given words.</summary>
 	public static string Last(string[] output, string start) => output.Last(line => line.StartsWith(start));
 }
