@@ -1,8 +1,7 @@
 using UnityEngine;
 
 /// <summary>
-/// Instructions screen; the back key loads scene index 4 while the on-screen button loads MainMenu
-/// by name.
+/// Instructions screen; the back key and the on-screen button both load MainMenu.
 /// </summary>
 public class Instruction : MonoBehaviour {
 	
@@ -31,7 +30,7 @@ public class Instruction : MonoBehaviour {
 	
     void Update () {
 		if(Input.GetKeyDown (KeyCode.Escape) || Input.GetKeyDown (KeyCode.Home)){
-			Application.LoadLevel(4);
+			Application.LoadLevel("MainMenu");
 	    }
     }
 	

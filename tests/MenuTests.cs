@@ -32,6 +32,8 @@ public class MenuTests {
 	[Fact]
 	public void InstructionGoesBackToTheMainMenu() {
 		Assert.Equal("load 1 MainMenu", Play.Went("load 4\ntap 30 30")[2]);
+		Assert.Equal("load 1 MainMenu", Play.Went("load 4\nkey Escape")[2]);
+		Assert.Equal("load 1 MainMenu", Play.Went("load 4\nkey Home")[2]);
 	}
 
 	[Fact]
