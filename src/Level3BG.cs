@@ -47,6 +47,7 @@ public class Level3BG : MonoBehaviour {
 		upperCube_obj=scaleObject(upperCube_obj);
 		// Ten parachutes may reach the ground before the level fails.
 		leave_count=10;
+		score_count=0;
 		currentLevel=13;
 		// Particle size and lifetime grow with screen width so the water jet keeps its reach on
 		// larger screens.
