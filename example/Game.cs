@@ -13,14 +13,17 @@ public static class Game {
 		Scenes.Register();
 		Engine.Load(0);
 		string line;
-		while (!Engine.Quitting && (line = input.ReadLine()) != null) {
-			var words = line.Split('#')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
-			if (words.Length == 0) continue;
-			try {
-				Follow(words, output);
-			} catch (Exception error) when (error is FormatException || error is ArgumentException || error is OverflowException) {
-				output.WriteLine("error " + error.Message);
-			}
+		while (!Engine.Quitting && (line = input.ReadLine()) != null) Follow(line, output);
+	}
+
+	/// <summary>Follows one command line, or prints why it can't.</summary>
+	public static void Follow(string line, TextWriter output) {
+		var words = line.Split('#')[0].Split(' ', StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) return;
+		try {
+			Follow(words, output);
+		} catch (Exception error) when (error is FormatException || error is ArgumentException || error is OverflowException) {
+			output.WriteLine("error " + error.Message);
 		}
 	}
 

@@ -10,6 +10,7 @@ static class Scenes {
 	static readonly List<MonoBehaviour> scripts = new List<MonoBehaviour>();
 	static Camera camera;
 	const float CarSpeed = 4;
+	const float FireSize = 2;
 
 	public static void Register() {
 		Engine.AddScene("Splash", Menu<Splash>);
@@ -19,13 +20,13 @@ static class Scenes {
 		Engine.AddScene("Instruction", Menu<Instruction>);
 		Engine.AddScene("LevelSelection", Menu<LevelSelection>);
 		Engine.AddScene("Racing1", () => Racing(typeof(BgMove), typeof(SpawnCar), typeof(RedCar), typeof(BlueCar), typeof(GreenCar), typeof(YellowCar), typeof(LeftWallCollision), typeof(rightWallCollision), typeof(map1)));
-		Engine.AddScene("Firelevel2", Begin);
+		Engine.AddScene("Firelevel2", Firelevel2);
 		Engine.AddScene("Racing2", () => Racing(typeof(BgMOveC2), typeof(SpawnCar2), typeof(RedCar2), typeof(BlueCarc2), typeof(GreenCar2), typeof(YellowCar2), typeof(LeftWall2), typeof(Rightwall2), typeof(Map2)));
 		Engine.AddScene("Racing3", () => Racing(typeof(BgMove3), typeof(SpawnCar3), typeof(RedCar3), typeof(BlueCar3), typeof(GreenCar3), typeof(YellowCar3), typeof(LeftWall3), typeof(RightWall3), typeof(MAp3)));
 		Engine.AddScene("Racing4", () => Racing(typeof(BgMove4), typeof(SpawnCar4), typeof(RedCar4), typeof(BlueCar4), typeof(GreenCar4), typeof(YellowCar4), typeof(LeftWall4), typeof(RightWall4), typeof(Map4)));
-		Engine.AddScene("firelevel4", Begin);
+		Engine.AddScene("firelevel4", Firelevel4);
 		Engine.AddScene("Firelevel1", Begin);
-		Engine.AddScene("firelevel3", Begin);
+		Engine.AddScene("firelevel3", Firelevel3);
 	}
 
 	static void Begin() {
@@ -60,6 +61,57 @@ static class Scenes {
 		Obj("rightWall", right, typeof(Renderer));
 		Obj("map", map);
 		Wire(field => shared.FirstOrDefault(named => field.ToLowerInvariant().Contains(named.Key)).Value);
+	}
+
+	/// <summary>The jet and the gauge against two fires; the jet pushes the car Capat_cube to open a wall.</summary>
+	static void Firelevel4() {
+		Begin();
+		Obj("level", typeof(BGFIRE5));
+		var jet = Obj("water", typeof(waterAnim_5), typeof(ParticleSystem), typeof(AudioSource));
+		var fireman = At(Obj("fireman"), -100, -100);
+		var car = At(Obj("Capat_cube"), 148, -50);
+		// Turned about y, so a push along its own x moves it right.
+		car.transform.eulerAngles = new Vector3(0, 180, 0);
+		var shared = new Dictionary<string, GameObject> {
+			["water"] = jet, ["water_obj"] = jet, ["Fireman"] = fireman, ["fireman_obj"] = fireman, ["car_capat"] = car, ["capat_obj"] = car,
+			["fire1_obj"] = Fire("Cube_fire1", -60, -80), ["fire2_obj"] = Fire("Cube_fire2", 60, -80),
+		};
+		shared["subWater_obj"] = Obj("subWater", typeof(SubWater5), typeof(ParticleSystem));
+		Wire(field => shared.GetValueOrDefault(field));
+	}
+
+	/// <summary>The jet against five fires and the clock, the fireman turning with it, and the ladder.</summary>
+	static void Firelevel2() {
+		Begin();
+		Obj("level", typeof(BGFIRE2));
+		var jet = Obj("water", typeof(WaterAni), typeof(ParticleSystem), typeof(AudioSource));
+		var fireman = At(Obj("fireman"), 0, -100);
+		var shared = new Dictionary<string, GameObject> { ["water"] = jet, ["water_obj"] = jet, ["character"] = fireman, ["fireman_obj"] = fireman };
+		for (int n = 1; n <= 5; n++) shared["fire" + n + "_obj"] = Fire("Fire_" + n, 80 * n - 240, 0);
+		var ladder = shared["lader_obj"] = At(Obj("ladder", typeof(LaderHandling)), 100, 0);
+		ladder.transform.localScale = new Vector3(1, 20, 1);
+		Wire(field => shared.GetValueOrDefault(field));
+	}
+
+	/// <summary>The jet against burning parachutes, copied from two prefabs that each hold a fire.</summary>
+	static void Firelevel3() {
+		Begin();
+		Obj("level", typeof(Level3BG));
+		var jet = Obj("water", typeof(WaterLevel3), typeof(ParticleSystem), typeof(AudioSource));
+		Obj("spawner", typeof(SpawnParachute));
+		var shared = new Dictionary<string, GameObject> { ["water"] = jet, ["water1_obj"] = jet };
+		foreach (var (n, script) in new[] { (1, typeof(MoveRParachute)), (2, typeof(MoveYParachute)) }) {
+			var parachute = With(Engine.Make("parachute" + n, null, true), new[] { script, typeof(Rigidbody2D) });
+			shared["particle" + n + "_obj"] = parachute;
+			shared["fire" + n + "_obj"] = At(With(Engine.Make("fire" + n, parachute), new[] { typeof(ParticleSystem), typeof(BoxCollider) }), 0, -20);
+		}
+		Wire(field => shared.GetValueOrDefault(field));
+	}
+
+	static GameObject Fire(string name, float x, float y) {
+		var fire = At(Obj(name, typeof(ParticleSystem), typeof(BoxCollider)), x, y);
+		fire.particleSystem.startSize = FireSize;
+		return fire;
 	}
 
 	static GameObject At(GameObject go, float x, float y) {

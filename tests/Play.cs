@@ -8,15 +8,26 @@ using Xunit;
 
 /// <summary>Plays the game from scene 0 through the example's command reader, as a player does.</summary>
 static class Play {
+	static StringWriter output;
+
 	public static string[] Run(string commands, int unlockLevel = 0) {
 		Engine.Reset();
 		Environment.SetEnvironmentVariable("PLAYERPREFS", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt"));
 		if (unlockLevel > 0) PlayerPrefs.SetInt("unlockLevel", unlockLevel);
 		OptionScreen.soundoff_bool = false;
-		var output = new StringWriter();
+		output = new StringWriter();
 		Game.Run(new StringReader(commands), output);
-		return output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
+		return Lines();
 	}
+
+	/// <summary>Goes on with the game of the last run: what these commands print.</summary>
+	public static string[] Then(string commands) {
+		Engine.Out = output = new StringWriter();
+		foreach (var line in commands.Split('\n')) Game.Follow(line, output);
+		return Lines();
+	}
+
+	static string[] Lines() => output.ToString().Split('\n', StringSplitOptions.RemoveEmptyEntries);
 
 	/// <summary>The scene loads and other lines that tell where the game went, in order.</summary>
 	public static string[] Went(string commands, int unlockLevel = 0) =>
