@@ -12,7 +12,9 @@ static class Play {
 
 	public static string[] Run(string commands, int unlockLevel = 0) {
 		Engine.Reset();
-		Environment.SetEnvironmentVariable("PLAYERPREFS", Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt"));
+		var prefs = Path.Combine(Path.GetTempPath(), "playerprefs-tests.txt");
+		File.Delete(prefs);
+		Environment.SetEnvironmentVariable("PLAYERPREFS", prefs);
 		if (unlockLevel > 0) PlayerPrefs.SetInt("unlockLevel", unlockLevel);
 		OptionScreen.soundoff_bool = false;
 		output = new StringWriter();

@@ -17,6 +17,7 @@ public class RacingTests {
 		Assert.Contains("shots 3", Play.Last(output, "object red(Clone)"));
 		Assert.Contains("texture tryagainTexture 0,0,480,320", output);
 		Assert.Equal(new[] { "load 0 Splash", $"load {scene} {name}", $"load {scene} {name}", "quit" }, output.Where(l => l.StartsWith("load") || l == "quit"));
+		Assert.Equal("load 5 LevelSelection", Play.Went($"load {scene}\nframes 61\n{hits}tap 210 290").Last());
 		Assert.Equal(next, Play.Went($"load {scene}\nframes 500\ntap 260 290").Last());
 	}
 
