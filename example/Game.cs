@@ -9,6 +9,7 @@ public static class Game {
 	public static void Main() { Run(Console.In, Console.Out); }
 
 	public static void Run(TextReader input, TextWriter output) {
+		Engine.Reset();
 		Engine.Out = output;
 		Scenes.Register();
 		Engine.Load(0);

@@ -11,11 +11,10 @@ static class Play {
 	static StringWriter output;
 
 	public static string[] Run(string commands, int unlockLevel = 0) {
-		Engine.Reset();
 		var prefs = Path.Combine(Path.GetTempPath(), "playerprefs-tests.txt");
 		File.Delete(prefs);
 		Environment.SetEnvironmentVariable("PLAYERPREFS", prefs);
-		if (unlockLevel > 0) PlayerPrefs.SetInt("unlockLevel", unlockLevel);
+		if (unlockLevel > 0) File.WriteAllText(prefs, "unlockLevel " + unlockLevel);
 		OptionScreen.soundoff_bool = false;
 		output = new StringWriter();
 		Game.Run(new StringReader(commands), output);
