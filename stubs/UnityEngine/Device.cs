@@ -67,7 +67,7 @@ public static class PlayerPrefs {
 
 	static string File => Environment.GetEnvironmentVariable("PLAYERPREFS") ?? "playerprefs.txt";
 
-	internal static Dictionary<string, int> Stored {
+	static Dictionary<string, int> Stored {
 		get {
 			if (stored != null) return stored;
 			stored = new Dictionary<string, int>();
@@ -84,6 +84,8 @@ public static class PlayerPrefs {
 
 	public static int GetInt(string key, int defaultValue) => Stored.TryGetValue(key, out var value) ? value : defaultValue;
 	public static void SetInt(string key, int value) { Stored[key] = value; }
-	public static void Save() { System.IO.File.WriteAllLines(File, Stored.OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => p.Key + " " + p.Value)); }
+	public static void Save() { System.IO.File.WriteAllLines(File, Lines()); }
+
+	internal static IEnumerable<string> Lines() => Stored.OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => p.Key + " " + p.Value);
 }
 }

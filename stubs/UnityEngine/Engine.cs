@@ -26,7 +26,7 @@ public static class Engine {
 	public static TextWriter Out { get; set; } = Console.Out;
 	public static bool Quitting { get; internal set; }
 
-	/// <summary>Forgets the scenes, the clock, the input and the PlayerPrefs read so far.</summary>
+	/// <summary>Forgets the scenes, the clock, the waits and the PlayerPrefs read so far.</summary>
 	public static void Reset() {
 		scenes.Clear();
 		waits.Clear();
@@ -168,7 +168,7 @@ public static class Engine {
 		foreach (var line in GUI.drawn) yield return line;
 	}
 
-	public static IEnumerable<string> Prefs() => PlayerPrefs.Stored.OrderBy(p => p.Key, StringComparer.Ordinal).Select(p => "pref " + p.Key + " " + p.Value);
+	public static IEnumerable<string> Prefs() => PlayerPrefs.Lines().Select(line => "pref " + line);
 
 	internal static string Numbers(params float[] values) =>
 		string.Join(",", values.Select(v => (Math.Round(v, 2) + 0.0).ToString("0.##", CultureInfo.InvariantCulture)));
