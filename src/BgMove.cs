@@ -124,7 +124,7 @@ public class BgMove : MonoBehaviour {
 					}
 				}if(leftButtonRect.Contains(inputGuiPosition)){
 					if(firebrigade_obj.transform.position.x>=-116*scalex){
-					firebrigade_obj.transform.position= new Vector3(firebrigade_obj.transform.position.x-2.2f*scalex-Time.deltaTime,	firebrigade_obj.transform.position.y, firebrigade_obj.transform.position.z);
+					firebrigade_obj.transform.position= new Vector3(firebrigade_obj.transform.position.x-2.2f*scalex+Time.deltaTime,	firebrigade_obj.transform.position.y, firebrigade_obj.transform.position.z);
 				}
 				}
 			}

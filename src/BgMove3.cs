@@ -153,7 +153,7 @@ public class BgMove3 : MonoBehaviour
 					{
 						if(firebrigade_obj.transform.position.x >= -116 * scalex)
 						{
-							firebrigade_obj.transform.position = new Vector3(firebrigade_obj.transform.position.x - 2 *scalex - Time.deltaTime,firebrigade_obj.transform.position.y,firebrigade_obj.transform.position.z);
+							firebrigade_obj.transform.position = new Vector3(firebrigade_obj.transform.position.x - (2 *scalex - Time.deltaTime),firebrigade_obj.transform.position.y,firebrigade_obj.transform.position.z);
 						}
 					}			
 				}			

@@ -145,7 +145,7 @@ public class BgMove4 : MonoBehaviour
 					{
 						if(firebrigade_obj.transform.position.x >= -116 * scalex)
 						{
-							firebrigade_obj.transform.position = new Vector3(firebrigade_obj.transform.position.x - 1.5f *scalex - Time.deltaTime,firebrigade_obj.transform.position.y,firebrigade_obj.transform.position.z);
+							firebrigade_obj.transform.position = new Vector3(firebrigade_obj.transform.position.x - (1.5f *scalex - Time.deltaTime),firebrigade_obj.transform.position.y,firebrigade_obj.transform.position.z);
 						}
 					}			
 				}
