@@ -39,16 +39,15 @@ public class SpawnParachute : MonoBehaviour {
 			if(fire1_obj.particleSystem.startSize!=0){
 				fire1_obj.particleSystem.startSize=30;
 			}
-			Instantiate(particle1_obj);
-			// The position is set on the prefab after copying, so the new position applies to the
-			// next spawn.
+			// The prefab is moved to the random x before copying, so the copy starts there.
 			particle1_obj.transform.position = new Vector3 (rad_position, particle1_obj.transform.position.y, particle1_obj.transform.position.z);
+			Instantiate(particle1_obj);
 		}if(rad_parachute==2){
 			if(fire2_obj.particleSystem.startSize!=0){
 				fire2_obj.particleSystem.startSize=30;
 		 }
-			Instantiate(particle2_obj);
 			particle2_obj.transform.position = new Vector3 (rad_position, particle2_obj.transform.position.y, particle2_obj.transform.position.z);
+			Instantiate(particle2_obj);
 		}
 	}
 		// The spawn interval also scales with width: 4 seconds at 480 pixels wide, 8 at 960.

@@ -61,8 +61,8 @@ public class FireTests {
 		var output = Play.Run("load 13\nframes 242\nshow");
 		var parachutes = output.Where(l => l.StartsWith("object parachute")).ToArray();
 		Assert.Equal(2, parachutes.Length);
-		// The first, made at once at 144,250, falls; the second, made at 4 s at a random x, starts to.
-		Assert.Equal(144, Play.Position(parachutes[0])[0]);
+		// The first, made at once at a random x, falls; the second, made at 4 s, starts to.
+		Assert.InRange(Play.Position(parachutes[0])[0], -100, 185);
 		Assert.InRange(Play.Position(parachutes[0])[1], 160, 180);
 		Assert.InRange(Play.Position(parachutes[1])[1], 249.9f, 250);
 		Assert.Contains("label \"Target: 1/20\" 0,0,300,100", Play.Then($"spray water {parachutes[0].Split(' ')[1]} 300\nshow"));
