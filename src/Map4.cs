@@ -22,7 +22,7 @@ public class Map4 : MonoBehaviour {
 			
 			//level unlock
 			
-			if(PlayerPrefs.GetInt("unlockLevel",LevelSelection.level_Unlocked)==5){
+			if(BgMove4.levelSuccess2_bool && PlayerPrefs.GetInt("unlockLevel",LevelSelection.level_Unlocked)==5){
 				LevelSelection.level_Unlocked=6;
 				PlayerPrefs.SetInt("unlockLevel",LevelSelection.level_Unlocked);
 				PlayerPrefs.Save();

@@ -48,8 +48,9 @@ public class RacingTests {
 	}
 
 	[Fact]
-	public void Racing4StoresLevelSixOnlyOverFive() {
-		Assert.Contains("pref unlockLevel 6", Play.Run("load 10\nframes 1\nprefs", unlockLevel: 5));
-		Assert.Contains("pref unlockLevel 4", Play.Run("load 10\nframes 1\nprefs", unlockLevel: 4));
+	public void Racing4StoresLevelSixOnlyOverFiveOnceWon() {
+		// The marker reaches the top after about 486 frames.
+		Assert.Equal(new[] { "pref unlockLevel 5", "pref unlockLevel 6" }, Play.Run("load 10\nframes 480\nprefs\nframes 10\nprefs", unlockLevel: 5).Skip(2));
+		Assert.Contains("pref unlockLevel 4", Play.Run("load 10\nframes 490\nprefs", unlockLevel: 4));
 	}
 }
