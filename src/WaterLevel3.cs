@@ -29,8 +29,8 @@ public class WaterLevel3 : MonoBehaviour {
 		AudioListener.pause=false;
 		audio.mute=true;
 		scalex=Screen.width/480.0f;
-		// Integer division, so this is 1 on a landscape screen under twice as wide as it is tall.
-		scale=Screen.width/Screen.height;
+		// The aspect ratio: 1.5 on 480x320.
+		scale=Screen.width/(float)Screen.height;
 		i=0;
 		// Lifetime equals the width scale, so the jet reaches farther on wider screens.
 		water.particleSystem.startLifetime=scalex;

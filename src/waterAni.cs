@@ -30,8 +30,8 @@ public class WaterAni : MonoBehaviour {
 		AudioListener.pause=false;
 		audio.mute=true;
 		scalex=Screen.width/480.0f;
-		// This is integer division, so on 480 by 320 scale is 1, not 1.5.
-		scale=Screen.width/Screen.height;
+		// The aspect ratio: 1.5 on 480 by 320.
+		scale=Screen.width/(float)Screen.height;
 		direction_check=false;
 		water.transform.eulerAngles=new Vector3(355,90,90);
 		water.particleSystem.Pause();
@@ -63,9 +63,8 @@ public class WaterAni : MonoBehaviour {
 					if(min>=0 && sec>=1){
 						sec=sec-1;
 					}
-					// When seconds reach 1 with the minute still at 1, the clock rolls to 0:59, so
-					// the shown time goes 1:02 then 0:59.
-					if(sec<=1 && min==1){
+					// A second after 1:00 the clock rolls to 0:59.
+					else if(sec<=1 && min==1){
 						sec=59;
 						min=min-1;
 					}

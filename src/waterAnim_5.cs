@@ -53,9 +53,8 @@ public class waterAnim_5 : MonoBehaviour {
 		audio.mute=true;
 		
 		scalex = Screen.width/480.0f;
-		// Both operands are int, so this is integer division: 800x480 gives 1, and a portrait
-		// screen gives 0.
-		scale = Screen.width/ Screen.height;
+		// The aspect ratio: 1.5 on 480x320, under 1 on a portrait screen.
+		scale = Screen.width/ (float)Screen.height;
 		scaley = Screen.height/320.0f;
 		
 		water.particleSystem.startSize = 75f;
@@ -68,7 +67,7 @@ public class waterAnim_5 : MonoBehaviour {
 		// The jet stays paused until a touch outside the pause area starts it.
 		water.particleSystem.Pause();
 		
-		audio.volume = 0;
+		audio.volume = 1;
 		
 		count_ = 0;
 		
@@ -308,7 +307,7 @@ public class waterAnim_5 : MonoBehaviour {
 	 
 	 /// <summary>
 	 /// Each hit shrinks start size by 0.05*scale and the box collider by 0.02*scale on x and z; at
-	 /// size 0.5 or less the fire is destroyed. If scale is 0 the fire never shrinks.
+	 /// size 0.5 or less the fire is destroyed.
 	 /// </summary>
 	 GameObject reduceParticlesSize(GameObject obj ){
 	 		if(obj != null){

@@ -13,6 +13,9 @@ public class FireTests {
 		Assert.StartsWith("object fireman pos -42,", Line(output, "fireman"));
 		Assert.EndsWith("inactive", Line(output, "open_Wall"));
 		Assert.Equal(new[] { "load 5 LevelSelection", "pref unlockLevel 2" }, output.Skip(output.Length - 2));
+		// The fires move with the scene on a larger screen, and shrink under the jet on a portrait one.
+		Assert.StartsWith("object Cube_fire1 pos -120,-160,0 ", Line(Play.Run("screen 960 640\nload 11\nframes 1\nshow"), "Cube_fire1"));
+		Assert.DoesNotContain(Play.Run("screen 320 480\nload 11\nspray water Cube_fire1 30\nshow"), l => l.StartsWith("object Cube_fire1"));
 	}
 
 	[Fact]
@@ -20,10 +23,10 @@ public class FireTests {
 		Play.Run("load 11\nframes 1");
 		Engine.Press(TouchPhase.Began, 50, 50);
 		Engine.Frame();
-		Assert.Contains("paused audio volume 0 mute true", Engine.Show().First(l => l.StartsWith("object water ")));
+		Assert.Contains("paused audio volume 1 mute true", Engine.Show().First(l => l.StartsWith("object water ")));
 		Engine.Press(TouchPhase.Began, 240, 200);
 		Engine.Frame();
-		Assert.Contains("playing audio volume 0 mute false", Engine.Show().First(l => l.StartsWith("object water ")));
+		Assert.Contains("playing audio volume 1 mute false", Engine.Show().First(l => l.StartsWith("object water ")));
 	}
 
 	[Fact]
@@ -45,11 +48,12 @@ public class FireTests {
 		Assert.StartsWith("object fireman pos 0,-100,0 scale -1,", Line(output, "fireman"));
 		Assert.NotEqual(Line(output, "ladder"), output.First(l => l.StartsWith("object ladder ")));
 		Assert.Equal(new[] { "load 5 LevelSelection", "pref unlockLevel 4" }, output.Skip(output.Length - 2));
+		Assert.DoesNotContain(Play.Run("screen 320 480\nload 7\nspray water Fire_1 9\nshow"), l => l.StartsWith("object Fire_1 "));
 	}
 
 	[Fact]
 	public void Firelevel2FailsAtZeroAndPauseHoldsTheClock() {
-		var output = Play.Run("load 7\ntap 15 75\nframes 120\nshow\ntap 15 75\nframes 5277\nshow\nframes 1\nshow\ntap 270 290\nframes 5281\ntap 210 290");
+		var output = Play.Run("load 7\ntap 15 75\nframes 120\nshow\ntap 15 75\nframes 5397\nshow\nframes 1\nshow\ntap 270 290\nframes 5401\ntap 210 290");
 		var clocks = output.Where(l => l.StartsWith("label")).ToArray();
 		Assert.Equal(new[] { "label \"Time:- 1 :30\" 0,0,100,45", "label \"Time:- 0 :1\" 0,0,100,45", "label \"Time:- 0 :0\" 0,0,100,45" }, clocks);
 		Assert.Contains("texture tryagainTexture 0,0,480,320", output);
