@@ -108,7 +108,7 @@ public class BGFIRE5 : MonoBehaviour {
 	}
 	
 	GameObject scaleParticles(GameObject obj){
-		obj.particleSystem.transform.position = new Vector3(obj.particleSystem.transform.position.x * scalex, obj.particleSystem.transform.position.y * scaley, obj.particleSystem.transform.position.z);
+		obj.transform.position = new Vector3(obj.transform.position.x * scalex , obj.transform.position.y * scaley , obj.transform.position.z);
 		obj.particleSystem.startSize *= scalex;
 		return obj;
 	}
