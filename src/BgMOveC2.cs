@@ -13,8 +13,8 @@ public class BgMOveC2 : MonoBehaviour {
  	public GUIStyle pause;
  	public GUIStyle play;
  	
- 	public static bool levelFail22_bool;
- 	public static bool levelSuccess22_bool;
+ 	public static bool levelFail2_bool;
+ 	public static bool levelSuccess2_bool;
  	public static bool pauseGame2_bool = false;
  	public static int collide2_count;
  	public Rect leftButtonRect;
@@ -58,8 +58,8 @@ public class BgMOveC2 : MonoBehaviour {
 		
 		// Statics outlive a scene load, so every flag and the crash count must be reset here or a
 		// restart inherits the last result.
-		levelFail22_bool = false;
-		levelSuccess22_bool = false;
+		levelFail2_bool = false;
+		levelSuccess2_bool = false;
 		pos = 0f;
 		speed = 0.032f;
 		pauseGame2_bool =false;
@@ -176,13 +176,13 @@ return obj;
 	{
 		// Home, restart and pause are ignored once the level is won or failed, leaving only the
 		// result buttons.
-		if(!levelFail22_bool && !levelSuccess22_bool)
+		if(!levelFail2_bool && !levelSuccess2_bool)
 		Application.LoadLevel(5);
 	}
 	
 	if(GUI.Button(new Rect(72*Screen.width/480f,183*Screen.height/320f,30*Screen.width/480f,30*Screen.height/320f),string.Empty,reload))
 	{
-		if(!levelFail22_bool && !levelSuccess22_bool)
+		if(!levelFail2_bool && !levelSuccess2_bool)
 		Application.LoadLevel ("Racing2");
 	}
 	
@@ -190,7 +190,7 @@ return obj;
 	
 	if(GUI.Button(new Rect(72*Screen.width/480f,138*Screen.height/320f,30*Screen.width/480f,30*Screen.height/320f),string.Empty,play))
 		{
-			if(!levelFail22_bool && !levelSuccess22_bool)
+			if(!levelFail2_bool && !levelSuccess2_bool)
 			pauseGame2_bool = false;
 
 		}
@@ -201,7 +201,7 @@ return obj;
 	{
 	if(GUI.Button(new Rect(72*Screen.width/480f,138*Screen.height/320f,30*Screen.width/480f,30*Screen.height/320f),string.Empty,pause))
 		{
-			if(!levelFail22_bool && !levelSuccess22_bool)
+			if(!levelFail2_bool && !levelSuccess2_bool)
 			pauseGame2_bool = true ;
 			
 		}
@@ -210,18 +210,18 @@ return obj;
 	// Checked in OnGUI, so the fail state is set and drawn in the same pass once three crashes are
 	// counted.
 	if (collide2_count == 3) {
-			levelFail22_bool = true;
+			levelFail2_bool = true;
 			pauseGame2_bool = true;
 			GUI.DrawTexture(tryagainRect, tryagainTexture);
 	}
 	
-	if (levelSuccess22_bool) {
+	if (levelSuccess2_bool) {
 			
 		pauseGame2_bool = true;
 		GUI.DrawTexture(goodJobRect,goodJobTexture);
 	}
 	
-	if (levelSuccess22_bool) {
+	if (levelSuccess2_bool) {
 		
 		if(GUI.Button(new Rect(204*scalex,273*scaley,113*scalex,40*scaley),string.Empty,btn))
 		{
@@ -233,7 +233,7 @@ return obj;
 		}
 	}
 	
-		if (levelFail22_bool) {
+		if (levelFail2_bool) {
 			if(GUI.Button(new Rect(196*scalex,275*scaley,40*scalex,40*scaley),string.Empty,btn)){
 			
 					pauseGame2_bool = false;

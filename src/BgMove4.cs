@@ -17,8 +17,8 @@ public class BgMove4 : MonoBehaviour
 	/// previous run.
 	/// </summary>
 	public static bool pauseGame4_bool = false;
-	public static bool levelFail2_bool;
-	public static bool levelSuccess2_bool;
+	public static bool levelFail4_bool;
+	public static bool levelSuccess4_bool;
 	public static int collide4_count;
 	public Rect leftButtonRect;
 	public Rect rightButtonRect;
@@ -59,8 +59,8 @@ public class BgMove4 : MonoBehaviour
 	{
 		speed = 0.036f;
 		pos = 0f;
-		levelFail2_bool = false;
-		levelSuccess2_bool = false;
+		levelFail4_bool = false;
+		levelSuccess4_bool = false;
 		pauseGame4_bool = false;
 		collide4_count = 0;	
 		
@@ -171,13 +171,13 @@ public class BgMove4 : MonoBehaviour
 		
 		if (GUI.Button (new Rect (72 * Screen.width / 480f,228 * Screen.height / 320f,30 * Screen.width / 480f ,30 * Screen.height / 320f), "", home)) 
 		{
-			if(levelFail2_bool == false && levelSuccess2_bool == false)
+			if(levelFail4_bool == false && levelSuccess4_bool == false)
 			Application.LoadLevel (5);
 		}
 		
 		if (GUI.Button (new Rect (72 * Screen.width / 480f, 183 * Screen.height / 320f,30 * Screen.width / 480f ,30 * Screen.height / 320f),"", reload)) 
 		{		
-			if(levelFail2_bool == false && levelSuccess2_bool == false)
+			if(levelFail4_bool == false && levelSuccess4_bool == false)
 			Application.LoadLevel ("Racing4");
 		}
 		
@@ -185,7 +185,7 @@ public class BgMove4 : MonoBehaviour
 		{			
 			if(GUI.Button (new Rect (72 * Screen.width / 480f, 138 * Screen.height / 320f,30 * Screen.width / 480f ,30 * Screen.height / 320f),"", play))
 		  	{
-				if(levelFail2_bool == false && levelSuccess2_bool == false)
+				if(levelFail4_bool == false && levelSuccess4_bool == false)
 				pauseGame4_bool = false;
 			} 
 		}
@@ -193,7 +193,7 @@ public class BgMove4 : MonoBehaviour
 		{
 			if(GUI.Button (new Rect (72 * Screen.width / 480f, 138 * Screen.height / 320f,30 * Screen.width / 480f ,30 * Screen.height / 320f),"", pause)) 
 			{
-				if(levelFail2_bool == false && levelSuccess2_bool == false)
+				if(levelFail4_bool == false && levelSuccess4_bool == false)
 				pauseGame4_bool = true;
 		  	} 		
 		}
@@ -201,7 +201,7 @@ public class BgMove4 : MonoBehaviour
 		// An exact check, so the count must land on 3 for failure to show.
 		if(collide4_count == 3)
 		{
-			levelFail2_bool = true;
+			levelFail4_bool = true;
 			// Pausing freezes road, cars and input for every script watching this flag.
 			pauseGame4_bool = true;
 			GUI.DrawTexture(tryagainRect, tryagainTexture);
@@ -209,21 +209,21 @@ public class BgMove4 : MonoBehaviour
 		
 		
 		
-		if(levelSuccess2_bool == true)
+		if(levelSuccess4_bool == true)
 		{	
 			pauseGame4_bool = true;
 			GUI.DrawTexture(goodJobRect, goodJobTexture);
 		}
 		
 		// With && the button is only created once success is set.
-		if(levelSuccess2_bool == true && GUI.Button (new Rect (204*scalex, 273*scaley, 113 * scalex, 40 * scaley), "",btn))
+		if(levelSuccess4_bool == true && GUI.Button (new Rect (204*scalex, 273*scaley, 113 * scalex, 40 * scaley), "",btn))
 		{
 			pauseGame4_bool = false;
 			Application.LoadLevel ("firelevel3");
 		}
 			
 		// Home and retry sit on top of the full-screen try again image.
-		if(levelFail2_bool == true)
+		if(levelFail4_bool == true)
 		{
 			if(GUI.Button (new Rect (196 * scalex, 275 * scaley, 40 * scalex, 40 * scaley), "",btn))
 			{

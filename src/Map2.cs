@@ -16,7 +16,7 @@ public class Map2 : MonoBehaviour {
 		if(brigadeMap2_obj.transform.position.y <134*BgMOveC2.scaley){
 			brigadeMap2_obj.transform.position = new Vector3(brigadeMap2_obj.transform.position.x,brigadeMap2_obj.transform.position.y+0.09f*BgMOveC2.scalex,brigadeMap2_obj.transform.position.z);
 		}else{ 
-			BgMOveC2.levelSuccess22_bool = true;			
+			BgMOveC2.levelSuccess2_bool = true;			
 		}
 		}
 	}

@@ -17,12 +17,12 @@ public class Map4 : MonoBehaviour {
 				                                       brigadeMap3_obj.transform.position.z);
 			}
 			else{
-				BgMove4.levelSuccess2_bool=true;
+				BgMove4.levelSuccess4_bool=true;
 			}
 			
 			//level unlock
 			
-			if(BgMove4.levelSuccess2_bool && PlayerPrefs.GetInt("unlockLevel",LevelSelection.level_Unlocked)==5){
+			if(BgMove4.levelSuccess4_bool && PlayerPrefs.GetInt("unlockLevel",LevelSelection.level_Unlocked)==5){
 				LevelSelection.level_Unlocked=6;
 				PlayerPrefs.SetInt("unlockLevel",LevelSelection.level_Unlocked);
 				PlayerPrefs.Save();

@@ -29,7 +29,7 @@ public class SpawnCar2 : MonoBehaviour {
 		
 		// The mute condition runs after the unmute check, so pause, win, fail or sound off always
 		// ends silent.
-		if (OptionScreen.soundoff_bool || BgMOveC2.levelFail22_bool || BgMOveC2.levelSuccess22_bool || BgMOveC2.pauseGame2_bool) {
+		if (OptionScreen.soundoff_bool || BgMOveC2.levelFail2_bool || BgMOveC2.levelSuccess2_bool || BgMOveC2.pauseGame2_bool) {
 			audio.volume = 0;
 		}
 		

@@ -20,7 +20,7 @@ public class SpawnCar4 : MonoBehaviour {
 			audio.volume=1;
 		}
 		//music
-		if(OptionScreen.soundoff_bool||BgMove4.levelFail2_bool||BgMove4.levelSuccess2_bool||BgMove4.pauseGame4_bool){
+		if(OptionScreen.soundoff_bool||BgMove4.levelFail4_bool||BgMove4.levelSuccess4_bool||BgMove4.pauseGame4_bool){
 			audio.volume=0;
 		}
 		if(!BgMove4.pauseGame4_bool){

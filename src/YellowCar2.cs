@@ -21,7 +21,7 @@ public class YellowCar2 : MonoBehaviour {
 			audio.volume = 1;	
 		}
 		
-		if (OptionScreen.soundoff_bool || BgMOveC2.levelFail22_bool || BgMOveC2.levelSuccess22_bool || BgMOveC2.pauseGame2_bool) {
+		if (OptionScreen.soundoff_bool || BgMOveC2.levelFail2_bool || BgMOveC2.levelSuccess2_bool || BgMOveC2.pauseGame2_bool) {
 			audio.volume = 0;
 		}
 		
