@@ -207,8 +207,7 @@ public class waterAnim_5 : MonoBehaviour {
 	                     		
 	                     		print("Position:-"+touch.position.x);
 	                     		
-	                     		// i is never assigned in the shown code, so this branch always
-	                     		// runs.
+	                     		// i is never assigned, so this branch always runs.
 	                     		if (i == 0)
 	                            	{
 	                                	// Dragging down adds 3 to gravity, bending the jet lower;
