@@ -51,7 +51,7 @@ public class BgMove : MonoBehaviour {
   	/// </summary>
   	public static BgMove current;
   	private float pos;
-  	private int i;
+  	private int frame_count;
 	// Use this for initialization
 	void Start () {
 		pauseGame_bool=false;
@@ -97,7 +97,7 @@ public class BgMove : MonoBehaviour {
 		Application.Quit();
 		}
 		if(!levelSuccess_bool){
-		i++;
+		frame_count++;
 		}
 		if(!pauseGame_bool){
 		

@@ -32,21 +32,21 @@ public class SpawnParachute : MonoBehaviour {
 	IEnumerator parachuteSpawn(){
 		if(!WaterLevel3.play_bool1){
 		// The int overload excludes the upper bound, so this yields only 1 or 2.
-		float rad_parachute=Random.Range(1,3);
+		float random_parachute=Random.Range(1,3);
 		// Spawn x lies between -100 and 185 design units.
-		float rad_position=Random.Range(-100*Level3BG.scalex,185*Level3BG.scalex);
-		if(rad_parachute==1){
+		float random_position=Random.Range(-100*Level3BG.scalex,185*Level3BG.scalex);
+		if(random_parachute==1){
 			if(fire1_obj.particleSystem.startSize!=0){
 				fire1_obj.particleSystem.startSize=30;
 			}
 			// The prefab is moved to the random x before copying, so the copy starts there.
-			particle1_obj.transform.position = new Vector3 (rad_position, particle1_obj.transform.position.y, particle1_obj.transform.position.z);
+			particle1_obj.transform.position = new Vector3 (random_position, particle1_obj.transform.position.y, particle1_obj.transform.position.z);
 			Instantiate(particle1_obj);
-		}if(rad_parachute==2){
+		}if(random_parachute==2){
 			if(fire2_obj.particleSystem.startSize!=0){
 				fire2_obj.particleSystem.startSize=30;
 		 }
-			particle2_obj.transform.position = new Vector3 (rad_position, particle2_obj.transform.position.y, particle2_obj.transform.position.z);
+			particle2_obj.transform.position = new Vector3 (random_position, particle2_obj.transform.position.y, particle2_obj.transform.position.z);
 			Instantiate(particle2_obj);
 		}
 	}
